@@ -10,8 +10,8 @@ public static class Program
 	// The build's scene list, in build order.
 	static Program()
 	{
-		Host.AddScene("MainMenu", () => { });
-		for (int i = 1; i <= 11; i++) Host.AddScene("level" + i, () => { });
+		Host.AddScene("MainMenu", RunnerScenes.MainMenu);
+		for (int i = 1; i <= 11; i++) Host.AddScene("level" + i, RunnerScenes.Level);
 		Host.AddScene("MainMenuAeroplane", () => { });
 		// Their scripts are not part of this project.
 		Host.AddScene("AeroplaneSelection", () => { });
@@ -54,6 +54,30 @@ public static class Program
 			case "": break;
 			default: Console.WriteLine("Unknown command: " + line); break;
 		}
+	}
+
+	// Art is not to be had: a named texture or style stands for it.
+	internal static Texture2D Texture(string name) => new Texture2D(1, 1) { name = name };
+	internal static GUIStyle Style(string name) => new GUIStyle { name = name };
+
+	internal static GameObject Place(string name, float x, float y, float z)
+	{
+		GameObject placed = new GameObject(name);
+		placed.transform.position = new Vector3(x, y, z);
+		return placed;
+	}
+
+	// A box collider, width across the road by depth along it.
+	internal static GameObject Solid(GameObject solid, float width, float depth)
+	{
+		solid.AddComponent<Collider>().size = new Vector3(width, 2, depth);
+		return solid;
+	}
+
+	internal static GameObject Prefab(GameObject original)
+	{
+		Host.Prefab(original);
+		return original;
 	}
 
 	static float Number(string word) => float.Parse(word, CultureInfo.InvariantCulture);

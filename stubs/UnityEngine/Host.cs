@@ -141,7 +141,7 @@ namespace UnityEngine
 		internal static bool Draw(string kind, Rect screen, object content)
 		{
 			drawn.Add(kind + " " + screen + " " + content);
-			if (!click.HasValue || !screen.Contains(click.Value)) return false;
+			if (kind != "Button" || !click.HasValue || !screen.Contains(click.Value)) return false;
 			click = null;
 			return true;
 		}
