@@ -12,11 +12,11 @@ public static class Program
 	{
 		Host.AddScene("MainMenu", RunnerScenes.MainMenu);
 		for (int i = 1; i <= 11; i++) Host.AddScene("level" + i, RunnerScenes.Level);
-		Host.AddScene("MainMenuAeroplane", () => { });
+		Host.AddScene("MainMenuAeroplane", FlightScenes.MainMenu);
 		// Their scripts are not part of this project.
 		Host.AddScene("AeroplaneSelection", () => { });
 		Host.AddScene("DemoSceneSelection[Delete it]", () => { });
-		for (int i = 1; i <= 8; i++) Host.AddScene(i.ToString(), () => { });
+		for (int i = 1; i <= 8; i++) Host.AddScene(i.ToString(), FlightScenes.Level);
 		Host.AddScene("Platformer", () => { });
 	}
 

@@ -238,7 +238,7 @@ public class GameUI : MonoBehaviour {
 			
 			if(GUI.Button(new Rect (Screen.width/2-Screen.width/5.3f,Screen.height/2-Screen.height/10,Screen.width/2.67f,Screen.height/12),restart))
 			{
-			
+				Time.timeScale = 1;
 			
 				Application.LoadLevel(Application.loadedLevel);
 			}

@@ -35,6 +35,9 @@ public class MainMenuAero : MonoBehaviour
 	//--- SoundBtn--------------
 	public void Sound()
 	{
+		// Toggling this object's AudioListener mutes or restores all audio heard.
+		AudioListener listener = GetComponent<AudioListener>();
+		listener.enabled = !listener.enabled;
 	}
 	//---MoreGames---------------
 	public void MoreGames()
