@@ -17,7 +17,7 @@ public static class Program
 		Host.AddScene("AeroplaneSelection", () => { });
 		Host.AddScene("DemoSceneSelection[Delete it]", () => { });
 		for (int i = 1; i <= 8; i++) Host.AddScene(i.ToString(), FlightScenes.Level);
-		Host.AddScene("Platformer", () => { });
+		Host.AddScene("Platformer", PlatformerScene.Build);
 	}
 
 	public static void Main(string[] args)

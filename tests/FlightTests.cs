@@ -87,20 +87,14 @@ public class FlightTests
 	[Fact]
 	public void AeroplaneMenuRequestsABannerAndItsButtonsWork()
 	{
-		string output = Play.Run("load MainMenuAeroplane", "frames 1", "call Sound", "call MoreGames", "call RateUs", "call Play", "frames 1");
-		Assert.Contains("Banner ad requested", output);
-		Assert.Contains("Open URL https://play.google.com/store/apps/developer?id=Sample+Game+Studio", output);
-		Assert.Contains("Open URL https://play.google.com/store/apps/details?id=com.example.flightgame", output);
-		Assert.Equal("DemoSceneSelection[Delete it]", Application.loadedLevelName);
-	}
-
-	[Fact]
-	public void AeroplaneMenuSoundTogglesTheListener()
-	{
-		Play.Run("load MainMenuAeroplane", "call Sound");
+		Assert.Contains("Banner ad requested", Play.Run("load MainMenuAeroplane", "frames 1", "call Sound"));
 		Assert.False(Play.Script<AudioListener>().enabled);
 		Play.Run("call Sound");
 		Assert.True(Play.Script<AudioListener>().enabled);
+		string output = Play.Run("call MoreGames", "call RateUs", "call Play", "frames 1");
+		Assert.Contains("Open URL https://play.google.com/store/apps/developer?id=Sample+Game+Studio", output);
+		Assert.Contains("Open URL https://play.google.com/store/apps/details?id=com.example.flightgame", output);
+		Assert.Equal("DemoSceneSelection[Delete it]", Application.loadedLevelName);
 	}
 
 	[Fact]
