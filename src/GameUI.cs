@@ -166,8 +166,9 @@ public class GameUI : MonoBehaviour {
 			}
 			Screen.lockCursor = false;
 			// OnGUI runs once per GUI event, often several times a frame, so this drops by
-			// deltaTime on each call.
-			timer= timer-Time.deltaTime;
+			// deltaTime only on the repaint event, once a frame.
+			if(Event.current.type == EventType.Repaint)
+				timer= timer-Time.deltaTime;
 		
 			if( timer<=0)
 			{

@@ -613,7 +613,7 @@ public class PlayerControl : MonoBehaviour
 					fromLeft = true;
 
 				} else if (left) {
-					busAnim.SetBool("rightAnim",true);
+					busAnim.SetBool("leftAnim",true);
 					left = false;
 					leftMost= turn = true;
 				}

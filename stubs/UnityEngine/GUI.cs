@@ -14,6 +14,15 @@ namespace UnityEngine
 		public static bool Button(Rect position, Texture2D image) => Host.Draw("Button", matrix.Apply(position), image);
 	}
 
+	// The host's one OnGUI pass a frame both takes the click and draws, so it counts as the repaint.
+	public class Event
+	{
+		public static Event current = new Event();
+		public EventType type = EventType.Repaint;
+	}
+
+	public enum EventType { Repaint }
+
 	public class GUISkin : Object
 	{
 		public GUIStyle label = new GUIStyle();
