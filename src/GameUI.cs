@@ -40,9 +40,6 @@ public class GameUI : MonoBehaviour {
 	void  Update (){
 	}
 	public void  OnGUI () {
-		// Compute a scale factor based on the current screen width
-		float w = (float)Screen.width/native_width;
-		float h = (float)Screen.height/native_height;
 		// Both lookups run on every GUI event and may return null. HUD drawing and the Active flag
 		// are skipped when no player exists.
 		GameManager manager = (GameManager)FindObjectOfType(typeof(GameManager));

@@ -50,9 +50,6 @@ public class Mainmeu : MonoBehaviour {
 		
 	}
 	public void OnGUI () {
-		// Compute a scale factor based on the current screen width
-		float w = (float)Screen.width/native_width;
-		float h = (float)Screen.height/native_height;
 		
 		if (skin){
 			GUI.skin = skin;

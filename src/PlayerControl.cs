@@ -556,8 +556,6 @@ public class PlayerControl : MonoBehaviour
 
 	}
 	void OnCollisionEnter(Collision other) {
-		Vector3 temppos;
-		temppos = transform.position ;
 		if (other.gameObject.tag == "coins") {
 			Destroy (other.gameObject);	
 			coins += 1;

@@ -144,7 +144,6 @@ public class SpawnScript : MonoBehaviour
                     GameObject temp = GameObject.Instantiate(Building1) as GameObject;
                     Debug.Log(Vector3.Distance(temp.transform.position, spawnPos.transform.position).ToString());
                     GameObject go1 = GameObject.Instantiate(Building2) as GameObject;
-                    Vector3 newPos1 = spawnPos.transform.position;
                     temp.transform.position = new Vector3(-4.2f, 8f, 150f);
                     go1.transform.position = new Vector3(10.7f, 6f, 350f) ;
                 }
@@ -154,7 +153,6 @@ public class SpawnScript : MonoBehaviour
                     GameObject gog = GameObject.Instantiate(Building1F) as GameObject;
                     Debug.Log(Vector3.Distance(gog.transform.position, spawnPos.transform.position).ToString());
                     GameObject go1g = GameObject.Instantiate(Building2F) as GameObject;
-                    Vector3 newPos1g = spawnPos.transform.position;
                     gog.transform.position = new Vector3(-4.2f, 7.8f, 150f);
                     go1g.transform.position = new Vector3(10.7f, 7.8f, 350f);
                 }
@@ -164,7 +162,6 @@ public class SpawnScript : MonoBehaviour
                     GameObject gogy = GameObject.Instantiate(bridge) as GameObject;
                     Debug.Log(Vector3.Distance(gogy.transform.position, spawnPos.transform.position).ToString());
                     GameObject go1gy = GameObject.Instantiate(sea) as GameObject;
-                    Vector3 newPos1gy = spawnPos.transform.position;
                     gogy.transform.position = new Vector3(-4.2f, 8f, 150f);
                     go1gy.transform.position = new Vector3(10.7f, 7.8f, 350f);
                 }
@@ -208,7 +205,6 @@ public class SpawnScript : MonoBehaviour
             {
                 Debug.Log("asd");
                 GameObject img = GameObject.Instantiate(coins) as GameObject;
-                Vector3 newPos = spawnPos.transform.position;
                 UnityEngine.Random.seed = (int)System.DateTime.Now.Ticks;
                 // Range(0, 4) gives 0 to 3, so coinsloc needs at least 4 entries.
                 coinsloca = UnityEngine.Random.Range(0, 4);
@@ -298,7 +294,6 @@ public class SpawnScript : MonoBehaviour
                     GameObject temp = GameObject.Instantiate(Building1) as GameObject;
                     Debug.Log(Vector3.Distance(temp.transform.position, spawnPos.transform.position).ToString());
                     GameObject go1 = GameObject.Instantiate(Building2) as GameObject;
-                    Vector3 newPos1 = spawnPos.transform.position;
                     temp.transform.position = new Vector3(-4.2f, 8f, 150f);
                     go1.transform.position = new Vector3(10.7f, 6f, 350f) ;
                 }
@@ -308,7 +303,6 @@ public class SpawnScript : MonoBehaviour
                     GameObject gog = GameObject.Instantiate(Building1F) as GameObject;
                     Debug.Log(Vector3.Distance(gog.transform.position, spawnPos.transform.position).ToString());
                     GameObject go1g = GameObject.Instantiate(Building2F) as GameObject;
-                    Vector3 newPos1g = spawnPos.transform.position;
                     gog.transform.position = new Vector3(-4.2f, 7.8f, 150f);
                     go1g.transform.position = new Vector3(10.7f, 7.8f, 350f);
                 }
@@ -318,7 +312,6 @@ public class SpawnScript : MonoBehaviour
                     GameObject gogy = GameObject.Instantiate(bridge) as GameObject;
                     Debug.Log(Vector3.Distance(gogy.transform.position, spawnPos.transform.position).ToString());
                     GameObject go1gy = GameObject.Instantiate(sea) as GameObject;
-                    Vector3 newPos1gy = spawnPos.transform.position;
                     gogy.transform.position = new Vector3(-4.2f, 8f, 150f);
                     go1gy.transform.position = new Vector3(10.7f, 7.8f, 350f);
                 }
