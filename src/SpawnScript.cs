@@ -141,27 +141,27 @@ public class SpawnScript : MonoBehaviour
                     buildingCheck = 0;
                     // Left piece at z=150 and right piece at z=350. Positions are fixed and do not
                     // follow spawnPos.
-                    GameObject temp = GameObject.Instantiate(Building1) as GameObject;
+                    GameObject temp = GameObject.Instantiate(Building1);
                     Debug.Log(Vector3.Distance(temp.transform.position, spawnPos.transform.position).ToString());
-                    GameObject go1 = GameObject.Instantiate(Building2) as GameObject;
+                    GameObject go1 = GameObject.Instantiate(Building2);
                     temp.transform.position = new Vector3(-4.2f, 8f, 150f);
                     go1.transform.position = new Vector3(10.7f, 6f, 350f) ;
                 }
                 else if (buildingCheck == 1)
                 {
                     buildingCheck = 1;
-                    GameObject gog = GameObject.Instantiate(Building1F) as GameObject;
+                    GameObject gog = GameObject.Instantiate(Building1F);
                     Debug.Log(Vector3.Distance(gog.transform.position, spawnPos.transform.position).ToString());
-                    GameObject go1g = GameObject.Instantiate(Building2F) as GameObject;
+                    GameObject go1g = GameObject.Instantiate(Building2F);
                     gog.transform.position = new Vector3(-4.2f, 7.8f, 150f);
                     go1g.transform.position = new Vector3(10.7f, 7.8f, 350f);
                 }
                 else if (buildingCheck == 2)
                 {
                     buildingCheck = 2;
-                    GameObject gogy = GameObject.Instantiate(bridge) as GameObject;
+                    GameObject gogy = GameObject.Instantiate(bridge);
                     Debug.Log(Vector3.Distance(gogy.transform.position, spawnPos.transform.position).ToString());
-                    GameObject go1gy = GameObject.Instantiate(sea) as GameObject;
+                    GameObject go1gy = GameObject.Instantiate(sea);
                     gogy.transform.position = new Vector3(-4.2f, 8f, 150f);
                     go1gy.transform.position = new Vector3(10.7f, 7.8f, 350f);
                 }
@@ -186,7 +186,7 @@ public class SpawnScript : MonoBehaviour
               if (spawnPowerup)
               {
                   Debug.Log("asd");
-                  GameObject img = GameObject.Instantiate(powerup) as GameObject;
+                  GameObject img = GameObject.Instantiate(powerup);
                   Vector3 newPos = spawnPos.transform.position;
                   // Integer Range excludes the maximum, so x is a whole number from -3 to 11.
                   img.transform.position = new Vector3(Random.Range(-3, 12), 0.45f, newPos.z);
@@ -204,7 +204,7 @@ public class SpawnScript : MonoBehaviour
             if (cointimer <= 0)
             {
                 Debug.Log("asd");
-                GameObject img = GameObject.Instantiate(coins) as GameObject;
+                GameObject img = GameObject.Instantiate(coins);
                 UnityEngine.Random.seed = (int)System.DateTime.Now.Ticks;
                 // Range(0, 4) gives 0 to 3, so coinsloc needs at least 4 entries.
                 coinsloca = UnityEngine.Random.Range(0, 4);
@@ -225,7 +225,7 @@ public class SpawnScript : MonoBehaviour
                 if (spawnPowerup)
                 {
                     Debug.Log("asd");
-                    GameObject img = GameObject.Instantiate(powerup) as GameObject;
+                    GameObject img = GameObject.Instantiate(powerup);
                     Vector3 newPos = spawnPos.transform.position;
                     img.transform.position = new Vector3(Random.Range(-3, 12), 0.45f, newPos.z);
                 }
@@ -238,7 +238,7 @@ public class SpawnScript : MonoBehaviour
 
                 // An empty prefab array makes this index throw.
                 int randomcar = UnityEngine.Random.Range(0, (CarComing.Length));
-                GameObject carnew = GameObject.Instantiate(CarComing[randomcar]) as GameObject;
+                GameObject carnew = GameObject.Instantiate(CarComing[randomcar]);
                 Vector3 newPos = spawnPos.transform.position;
 
                 // Oncoming cars alternate between x = -2 and x = 2, starting at -2.
@@ -262,7 +262,7 @@ public class SpawnScript : MonoBehaviour
             if (carGoingtimer <= 0)
             {
                 int randomcar = UnityEngine.Random.Range(0, (CarGoing.Length));
-                GameObject carnew = GameObject.Instantiate(CarGoing[randomcar]) as GameObject;
+                GameObject carnew = GameObject.Instantiate(CarGoing[randomcar]);
                 Vector3 newPos = spawnPosGo.transform.position;
 
 
@@ -291,27 +291,27 @@ public class SpawnScript : MonoBehaviour
                 if (buildingCheck == 0)
                 {
                     buildingCheck = 0;
-                    GameObject temp = GameObject.Instantiate(Building1) as GameObject;
+                    GameObject temp = GameObject.Instantiate(Building1);
                     Debug.Log(Vector3.Distance(temp.transform.position, spawnPos.transform.position).ToString());
-                    GameObject go1 = GameObject.Instantiate(Building2) as GameObject;
+                    GameObject go1 = GameObject.Instantiate(Building2);
                     temp.transform.position = new Vector3(-4.2f, 8f, 150f);
                     go1.transform.position = new Vector3(10.7f, 6f, 350f) ;
                 }
                 else if (buildingCheck == 1)
                 {
                     buildingCheck = 1;
-                    GameObject gog = GameObject.Instantiate(Building1F) as GameObject;
+                    GameObject gog = GameObject.Instantiate(Building1F);
                     Debug.Log(Vector3.Distance(gog.transform.position, spawnPos.transform.position).ToString());
-                    GameObject go1g = GameObject.Instantiate(Building2F) as GameObject;
+                    GameObject go1g = GameObject.Instantiate(Building2F);
                     gog.transform.position = new Vector3(-4.2f, 7.8f, 150f);
                     go1g.transform.position = new Vector3(10.7f, 7.8f, 350f);
                 }
                 else if (buildingCheck == 2)
                 {
                     buildingCheck = 2;
-                    GameObject gogy = GameObject.Instantiate(bridge) as GameObject;
+                    GameObject gogy = GameObject.Instantiate(bridge);
                     Debug.Log(Vector3.Distance(gogy.transform.position, spawnPos.transform.position).ToString());
-                    GameObject go1gy = GameObject.Instantiate(sea) as GameObject;
+                    GameObject go1gy = GameObject.Instantiate(sea);
                     gogy.transform.position = new Vector3(-4.2f, 8f, 150f);
                     go1gy.transform.position = new Vector3(10.7f, 7.8f, 350f);
                 }
