@@ -61,7 +61,7 @@ public class SpawnScript : MonoBehaviour
         cointimer = 1;
      
 
-        // Same point as the left-hand scenery spawns below.
+        // Same x and z as the left-hand scenery spawns below.
         spawnpointleft = new Vector3(-4.2f, 5f, 150f);
         // Placement is one-shot: each true value places one scenery pair, then the flag is
         // cleared.
@@ -141,29 +141,29 @@ public class SpawnScript : MonoBehaviour
                     buildingCheck = 0;
                     // Left piece at z=150 and right piece at z=350. Positions are fixed and do not
                     // follow spawnPos.
-                    GameObject temp = GameObject.Instantiate(Building1);
-                    Debug.Log(Vector3.Distance(temp.transform.position, spawnPos.transform.position).ToString());
-                    GameObject go1 = GameObject.Instantiate(Building2);
-                    temp.transform.position = new Vector3(-4.2f, 8f, 150f);
-                    go1.transform.position = new Vector3(10.7f, 6f, 350f) ;
+                    GameObject leftPiece = GameObject.Instantiate(Building1);
+                    Debug.Log(Vector3.Distance(leftPiece.transform.position, spawnPos.transform.position).ToString());
+                    GameObject rightPiece = GameObject.Instantiate(Building2);
+                    leftPiece.transform.position = new Vector3(-4.2f, 8f, 150f);
+                    rightPiece.transform.position = new Vector3(10.7f, 6f, 350f) ;
                 }
                 else if (buildingCheck == 1)
                 {
                     buildingCheck = 1;
-                    GameObject gog = GameObject.Instantiate(Building1F);
-                    Debug.Log(Vector3.Distance(gog.transform.position, spawnPos.transform.position).ToString());
-                    GameObject go1g = GameObject.Instantiate(Building2F);
-                    gog.transform.position = new Vector3(-4.2f, 7.8f, 150f);
-                    go1g.transform.position = new Vector3(10.7f, 7.8f, 350f);
+                    GameObject leftPiece = GameObject.Instantiate(Building1F);
+                    Debug.Log(Vector3.Distance(leftPiece.transform.position, spawnPos.transform.position).ToString());
+                    GameObject rightPiece = GameObject.Instantiate(Building2F);
+                    leftPiece.transform.position = new Vector3(-4.2f, 7.8f, 150f);
+                    rightPiece.transform.position = new Vector3(10.7f, 7.8f, 350f);
                 }
                 else if (buildingCheck == 2)
                 {
                     buildingCheck = 2;
-                    GameObject gogy = GameObject.Instantiate(bridge);
-                    Debug.Log(Vector3.Distance(gogy.transform.position, spawnPos.transform.position).ToString());
-                    GameObject go1gy = GameObject.Instantiate(sea);
-                    gogy.transform.position = new Vector3(-4.2f, 8f, 150f);
-                    go1gy.transform.position = new Vector3(10.7f, 7.8f, 350f);
+                    GameObject leftPiece = GameObject.Instantiate(bridge);
+                    Debug.Log(Vector3.Distance(leftPiece.transform.position, spawnPos.transform.position).ToString());
+                    GameObject rightPiece = GameObject.Instantiate(sea);
+                    leftPiece.transform.position = new Vector3(-4.2f, 8f, 150f);
+                    rightPiece.transform.position = new Vector3(10.7f, 7.8f, 350f);
                 }
 
                 // Each scenery placement resets sideTimer to 100.
@@ -186,10 +186,10 @@ public class SpawnScript : MonoBehaviour
               if (spawnPowerup)
               {
                   Debug.Log("asd");
-                  GameObject img = GameObject.Instantiate(powerup);
+                  GameObject newPowerup = GameObject.Instantiate(powerup);
                   Vector3 newPos = spawnPos.transform.position;
                   // Integer Range excludes the maximum, so x is a whole number from -3 to 11.
-                  img.transform.position = new Vector3(Random.Range(-3, 12), 0.45f, newPos.z);
+                  newPowerup.transform.position = new Vector3(Random.Range(-3, 12), 0.45f, newPos.z);
               }
               // Subtracting keeps the leftover time, so the 5 s cadence does not drift. At 5.3 s
               // elapsed, the next spawn comes at 10 s.
@@ -204,11 +204,11 @@ public class SpawnScript : MonoBehaviour
             if (cointimer <= 0)
             {
                 Debug.Log("asd");
-                GameObject img = GameObject.Instantiate(coins);
+                GameObject coin = GameObject.Instantiate(coins);
                 UnityEngine.Random.seed = (int)System.DateTime.Now.Ticks;
                 // Range(0, 4) gives 0 to 3, so coinsloc needs at least 4 entries.
                 coinsloca = UnityEngine.Random.Range(0, 4);
-                img.transform.position =coinsloc[coinsloca].transform.position;
+                coin.transform.position =coinsloc[coinsloca].transform.position;
                 // After the first coin, one coin is placed every 4 s at a random marker.
                 cointimer = 4;
             }
@@ -225,9 +225,9 @@ public class SpawnScript : MonoBehaviour
                 if (spawnPowerup)
                 {
                     Debug.Log("asd");
-                    GameObject img = GameObject.Instantiate(powerup);
+                    GameObject newPowerup = GameObject.Instantiate(powerup);
                     Vector3 newPos = spawnPos.transform.position;
-                    img.transform.position = new Vector3(Random.Range(-3, 12), 0.45f, newPos.z);
+                    newPowerup.transform.position = new Vector3(Random.Range(-3, 12), 0.45f, newPos.z);
                 }
                 timeElapsed -= spawnCycle;
                 spawnPowerup = true;
@@ -291,29 +291,29 @@ public class SpawnScript : MonoBehaviour
                 if (buildingCheck == 0)
                 {
                     buildingCheck = 0;
-                    GameObject temp = GameObject.Instantiate(Building1);
-                    Debug.Log(Vector3.Distance(temp.transform.position, spawnPos.transform.position).ToString());
-                    GameObject go1 = GameObject.Instantiate(Building2);
-                    temp.transform.position = new Vector3(-4.2f, 8f, 150f);
-                    go1.transform.position = new Vector3(10.7f, 6f, 350f) ;
+                    GameObject leftPiece = GameObject.Instantiate(Building1);
+                    Debug.Log(Vector3.Distance(leftPiece.transform.position, spawnPos.transform.position).ToString());
+                    GameObject rightPiece = GameObject.Instantiate(Building2);
+                    leftPiece.transform.position = new Vector3(-4.2f, 8f, 150f);
+                    rightPiece.transform.position = new Vector3(10.7f, 6f, 350f) ;
                 }
                 else if (buildingCheck == 1)
                 {
                     buildingCheck = 1;
-                    GameObject gog = GameObject.Instantiate(Building1F);
-                    Debug.Log(Vector3.Distance(gog.transform.position, spawnPos.transform.position).ToString());
-                    GameObject go1g = GameObject.Instantiate(Building2F);
-                    gog.transform.position = new Vector3(-4.2f, 7.8f, 150f);
-                    go1g.transform.position = new Vector3(10.7f, 7.8f, 350f);
+                    GameObject leftPiece = GameObject.Instantiate(Building1F);
+                    Debug.Log(Vector3.Distance(leftPiece.transform.position, spawnPos.transform.position).ToString());
+                    GameObject rightPiece = GameObject.Instantiate(Building2F);
+                    leftPiece.transform.position = new Vector3(-4.2f, 7.8f, 150f);
+                    rightPiece.transform.position = new Vector3(10.7f, 7.8f, 350f);
                 }
                 else if (buildingCheck == 2)
                 {
                     buildingCheck = 2;
-                    GameObject gogy = GameObject.Instantiate(bridge);
-                    Debug.Log(Vector3.Distance(gogy.transform.position, spawnPos.transform.position).ToString());
-                    GameObject go1gy = GameObject.Instantiate(sea);
-                    gogy.transform.position = new Vector3(-4.2f, 8f, 150f);
-                    go1gy.transform.position = new Vector3(10.7f, 7.8f, 350f);
+                    GameObject leftPiece = GameObject.Instantiate(bridge);
+                    Debug.Log(Vector3.Distance(leftPiece.transform.position, spawnPos.transform.position).ToString());
+                    GameObject rightPiece = GameObject.Instantiate(sea);
+                    leftPiece.transform.position = new Vector3(-4.2f, 8f, 150f);
+                    rightPiece.transform.position = new Vector3(10.7f, 7.8f, 350f);
                 }
 
                 sideTimer = 100f;
