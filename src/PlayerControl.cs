@@ -16,7 +16,7 @@ public class PlayerControl : MonoBehaviour
 	public GameObject[] arrayPowerup ;
 	public int arraypowerupCounter = 0;
 	public static int Scoring ;
-	private float tempscore ;
+	private float rawScore ;
 	public static int coins ;
 	public Rect coinsRect ;
 	public Rect scoringRect;
@@ -208,12 +208,12 @@ public class PlayerControl : MonoBehaviour
 				Time.timeScale = 1;
 			}
 		}
-			// Score grows by 10 points per scaled second; for example 3.5 seconds gives tempscore
+			// Score grows by 10 points per scaled second; for example 3.5 seconds gives rawScore
 			// 35 and Scoring 35.
-			tempscore += Time.deltaTime * 10;
+			rawScore += Time.deltaTime * 10;
 		
 		
-			Scoring = Mathf.FloorToInt (tempscore);
+			Scoring = Mathf.FloorToInt (rawScore);
 			// Saves the best score on every frame it is exceeded, but plays the highscore
 			// animation only once per run.
 			if (Scoring > PlayerPrefs.GetInt ("scoring")) {
