@@ -568,10 +568,9 @@ public class PlayerControl : MonoBehaviour
 			Debug.Log ("Enemy Collision");
 			if (AICarScript.health <= 0f) {
 				enemy.GetComponent<Animator>().SetBool("dead",true);
-				System.DateTime time = System.DateTime.Now;
 				// Seeds Unity's random generator from the clock before picking one of three death
 				// variants (Range 1..3, upper bound excluded).
-				UnityEngine.Random.seed = (int)time.Ticks;
+				UnityEngine.Random.seed = (int)System.DateTime.Now.Ticks;
 				enemy.GetComponent<Animator> ().SetInteger ("number",UnityEngine.Random.Range(1,4));
 				enemydead = true;
 				Time.timeScale = 0.3f;
